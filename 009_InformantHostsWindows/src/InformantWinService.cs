@@ -1,0 +1,45 @@
+using System;
+using System.ServiceModel;
+using System.ServiceProcess;
+
+using Informant.Services;
+
+namespace Informant.Hosts.Windows {
+    public partial class InformantWinService : ServiceBase {
+        private ServiceHost _aggregateServiceHost;
+        private SmsService _aggregateService;
+
+        public InformantWinService() {
+            InitializeComponent();
+        }
+
+        protected override void OnStart(string[] args) {
+            // An exception from opening the host makes the service start fail.
+            StartSmsService();
+        }
+
+        protected override void OnStop() {
+            if (_aggregateServiceHost != null) {
+                // Cleared after closing so that a later start builds a new host instead of reusing
+                // a closed one.
+                _aggregateServiceHost.Close();
+                _aggregateServiceHost = null;
+            }
+
+            if (_aggregateService != null) {
+                (_aggregateService as IDisposable)?.Dispose();
+                _aggregateService = null;
+            }
+        }
+
+        private void StartSmsService() {
+
+            if (_aggregateServiceHost == null || _aggregateServiceHost.State != CommunicationState.Opened || _aggregateServiceHost.State != CommunicationState.Opening) {
+                // No base addresses are given here, so endpoints come from the application
+                // configuration.
+                _aggregateServiceHost = new ServiceHost(typeof(global::Informant.Services.SmsService));
+                _aggregateServiceHost.Open();
+            }
+        }
+    }
+}
