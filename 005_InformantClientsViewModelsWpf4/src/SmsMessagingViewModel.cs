@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Informant.Clients.DataProviders.Wpf4.InformantService;
 using Informant.Clients.Wpf4;
-using Informant.Contact;
+using Informant.Contacts;
 using Informant.SmsMessaging;
 
 namespace Informant.Clients.ViewModels.Wpf4

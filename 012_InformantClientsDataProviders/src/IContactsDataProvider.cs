@@ -29,5 +29,15 @@ namespace Informant.Clients.DataProviders
         /// Asynchronously retrieves groups.
         /// </summary>
         void RetrieveGroupsAsync();
+
+        /// <summary>
+        /// Occurs when the contacts have been retrieved.
+        /// </summary>
+        event EventHandler<RetrieveContactsEventArgs> RetrieveContactsAsyncCompleted;
+
+        /// <summary>
+        /// Occurs when the groups have been retrieved.
+        /// </summary>
+        event EventHandler<RetrieveGroupsEventArgs> RetrieveGroupsAsyncCompleted;
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Informant.Clients.DataProviders
 {
     /// <summary>
@@ -11,5 +13,15 @@ namespace Informant.Clients.DataProviders
         /// <param name="username">username</param>
         /// <param name="password">password</param>
         void LogUserOnAsync(string username, string password);
+
+        /// <summary>
+        /// Occurs when both services have answered the log on.
+        /// </summary>
+        event EventHandler<LogOnCompletedEventArgs> LogOnAsyncCompleted;
+
+        /// <summary>
+        /// Occurs when both services have answered the log off.
+        /// </summary>
+        event EventHandler<LogOffCompletedEventArgs> LogOffAsyncCompleted;
     }
 }

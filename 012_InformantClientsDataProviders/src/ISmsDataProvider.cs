@@ -1,5 +1,6 @@
 using System;
 using Informant.Contacts;
+using Informant.SmsMessaging;
 using System.Collections.Generic;
 
 namespace Informant.Clients.DataProviders
@@ -24,7 +25,8 @@ namespace Informant.Clients.DataProviders
         /// <summary>
         /// Asynchronously deletes SMS.
         /// </summary>
-        void DeleteSmsAsync();
+        /// <param name="smsId">id of sms</param>
+        void DeleteSmsAsync(string smsId);
 
         /// <summary>
         /// Asynchronously marks SMS as read.
@@ -36,6 +38,37 @@ namespace Informant.Clients.DataProviders
         /// Asynchronously retrieves SMS.
         /// </summary>
         void RetrieveAllSmsAsync();
+
+        /// <summary>
+        /// Asynchronously sends SMS to its recipients.
+        /// </summary>
+        /// <param name="sms">sms to send</param>
+        void SendSmsAsync(ISms sms);
+
+        /// <summary>
+        /// Occurs after each recipient while SMS is being sent.
+        /// </summary>
+        event EventHandler<SendSmsProgressReportedEventArgs> SendSmsAsyncProgressReported;
+
+        /// <summary>
+        /// Occurs when sending SMS has ended.
+        /// </summary>
+        event EventHandler<SendSmsCompletedEventArgs> SendSmsAsyncCompleted;
+
+        /// <summary>
+        /// Occurs when SMS has been deleted.
+        /// </summary>
+        event EventHandler<ChangeSmsCompletedEventArgs> DeleteSmsAsyncCompleted;
+
+        /// <summary>
+        /// Occurs when SMS has been marked.
+        /// </summary>
+        event EventHandler<ChangeSmsCompletedEventArgs> MarkReadSmsAsyncCompleted;
+
+        /// <summary>
+        /// Occurs when SMS has been retrieved.
+        /// </summary>
+        event EventHandler<RetrieveAllSmsEventArgs> RetrieveAllSmsAsyncCompleted;
     }
 
     public partial class LogOnCompletedEventArgs : EventArgs

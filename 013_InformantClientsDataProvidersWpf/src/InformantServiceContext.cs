@@ -144,10 +144,10 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
 
         /// <summary>
         /// Requires a prior LogOnAsync. Progress arrives through SendSmsProgressCallback, and the
-        /// final result through SendSmsCallback.
+        /// final result through SendSmsCallback, or a SendSmsFault through EndSendSmsCallback.
         /// </summary>
         public void SendSmsAsync(Sms sms) {
-            this._smsServiceClient.SendSmsAsync(sms);
+            this._smsServiceClient.BeginSendSms(sms, new AsyncCallback(this.EndSendSmsCallback), null);
         }
 
         private void InitializeContactService() {
@@ -306,7 +306,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
 
         public void EndSendSmsCallback(IAsyncResult result) {
             try {
-                this._smsServiceClient.EndLogOff(result);
+                this._smsServiceClient.EndSendSms(result);
             } catch (FaultException<SendSmsFault> ex) {
                 // The rejected recipients from the fault are passed on with a failed result.
                 OnSendSmsAsyncCompleted(new SendSmsCompletedEventArgs(false, ex.Detail.RejectedRecipients.OfType<IPhone>()));

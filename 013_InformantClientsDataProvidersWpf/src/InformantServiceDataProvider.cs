@@ -201,6 +201,78 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
             Context.RetrieveGroupsAsync();
         }
 
+        /// <summary>
+        /// Occurs when [delete SMS completed].
+        /// </summary>
+        public event EventHandler<ChangeSmsCompletedEventArgs> DeleteSmsAsyncCompleted;
+
+        private void OnDeleteSmsAsyncCompleted(ChangeSmsCompletedEventArgs e)
+        {
+            EventHandler<ChangeSmsCompletedEventArgs> handler = DeleteSmsAsyncCompleted;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when [mark read SMS completed].
+        /// </summary>
+        public event EventHandler<ChangeSmsCompletedEventArgs> MarkReadSmsAsyncCompleted;
+
+        private void OnMarkReadSmsAsyncCompleted(ChangeSmsCompletedEventArgs e)
+        {
+            EventHandler<ChangeSmsCompletedEventArgs> handler = MarkReadSmsAsyncCompleted;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Occurs when [retrieve all SMS completed].
+        /// </summary>
+        public event EventHandler<RetrieveAllSmsEventArgs> RetrieveAllSmsAsyncCompleted;
+
+        private void OnRetrieveAllSmsAsyncCompleted(RetrieveAllSmsEventArgs e)
+        {
+            EventHandler<RetrieveAllSmsEventArgs> handler = RetrieveAllSmsAsyncCompleted;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the SMS.
+        /// </summary>
+        /// <param name="smsId">The SMS id.</param>
+        public void DeleteSmsAsync(string smsId)
+        {
+            Context.DeleteSmsAsyncCompleted += this.ContextDeleteSmsAsyncCompletedHandler;
+            Context.DeleteSmsAsync(smsId);
+        }
+
+        /// <summary>
+        /// Marks the SMS read or unread.
+        /// </summary>
+        /// <param name="smsId">The SMS id.</param>
+        /// <param name="isRead">The read state to set.</param>
+        public void MarkReadSmsAsync(string smsId, bool isRead)
+        {
+            Context.MarkReadSmsAsyncCompleted += this.ContextMarkReadSmsAsyncCompletedHandler;
+            Context.MarkReadSmsAsync(smsId, isRead);
+        }
+
+        /// <summary>
+        /// Retrieves all SMS.
+        /// </summary>
+        public void RetrieveAllSmsAsync()
+        {
+            Context.RetrieveAllSmsAsyncCompleted += this.ContextRetrieveAllSmsAsyncCompletedHandler;
+            Context.RetrieveAllSmsAsync();
+        }
+
         #endregion
 
         #region IContactsProvider Members
@@ -273,6 +345,21 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         private void ContextRetrieveGroupsAsyncCompletedHandler(object sender, RetrieveGroupsEventArgs e)
         {
             this.OnRetrieveGroupsAsyncCompleted(e);
+        }
+
+        private void ContextDeleteSmsAsyncCompletedHandler(object sender, ChangeSmsCompletedEventArgs e)
+        {
+            this.OnDeleteSmsAsyncCompleted(e);
+        }
+
+        private void ContextMarkReadSmsAsyncCompletedHandler(object sender, ChangeSmsCompletedEventArgs e)
+        {
+            this.OnMarkReadSmsAsyncCompleted(e);
+        }
+
+        private void ContextRetrieveAllSmsAsyncCompletedHandler(object sender, RetrieveAllSmsEventArgs e)
+        {
+            this.OnRetrieveAllSmsAsyncCompleted(e);
         }
 
         #endregion

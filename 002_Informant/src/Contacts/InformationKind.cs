@@ -11,6 +11,10 @@ namespace Informant.Contacts
         Other,
         Pager,
         Work,
-        Work_Fax
+        Work_Fax,
+        Unknown,
+        Main,
+        Fax,
+        Custom
     }
 }

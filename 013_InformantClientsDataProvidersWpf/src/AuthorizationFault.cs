@@ -1,4 +1,4 @@
-namespace Informant.UI.SmsService {
+namespace Informant.Clients.DataProviders.Wpf4.InformantService {
     using System.Runtime.Serialization;
     using System;
     
@@ -8,7 +8,7 @@ namespace Informant.UI.SmsService {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="AuthorizationFault", Namespace="http://schemas.datacontract.org/2004/07/Informant.Services.CommonFaults", IsReference=true)]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AuthorizationFault", Namespace="http://schemas.datacontract.org/2004/07/Informant.Services.Faults")]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Contact))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Group))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(Sms))]

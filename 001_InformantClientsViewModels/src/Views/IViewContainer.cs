@@ -1,4 +1,4 @@
-namespace Informant.UI.Views {
+namespace Informant.Clients.Views {
 	/// <summary>
 	/// Interface implemented by any view container that will contain application views.
 	/// </summary>

@@ -6,9 +6,9 @@ using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using Informant.UI.Properties;
+using Informant.Clients.Wpf4.Properties;
 
-namespace Informant.UI.Credentials
+namespace Informant.Clients.Wpf4.Credentials
 {
 	public class CredentialsHelper
 	{
