@@ -17,7 +17,6 @@ namespace Informant.Services
     using Informant.Services.Models.Contacts;
     using Informant.Services.SmsMessaging;
     using Informant.SmsMessaging;
-    using Models = Informant.Services.Models;
 
     /// <summary>
     /// One instance serves both contracts per session, so contact and SMS state live side by side

@@ -7,7 +7,7 @@ using Informant.Services;
 namespace Informant.Hosts.Windows {
     public partial class InformantWinService : ServiceBase {
         private ServiceHost _aggregateServiceHost;
-        private SmsService _aggregateService;
+        private InformantService _aggregateService;
 
         public InformantWinService() {
             InitializeComponent();
@@ -37,7 +37,7 @@ namespace Informant.Hosts.Windows {
             if (_aggregateServiceHost == null || _aggregateServiceHost.State != CommunicationState.Opened || _aggregateServiceHost.State != CommunicationState.Opening) {
                 // No base addresses are given here, so endpoints come from the application
                 // configuration.
-                _aggregateServiceHost = new ServiceHost(typeof(global::Informant.Services.SmsService));
+                _aggregateServiceHost = new ServiceHost(typeof(global::Informant.Services.InformantService));
                 _aggregateServiceHost.Open();
             }
         }

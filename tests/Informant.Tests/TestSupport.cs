@@ -1,4 +1,8 @@
+using System;
+using System.Configuration;
+using System.IO;
 using System.Reflection;
+using GoogleStandIn;
 using Xunit;
 
 // Controller and the service context are process-wide, so the tests run one at a time.
@@ -8,6 +12,25 @@ namespace Informant.Tests
 {
     internal static class TestSupport
     {
+        public const string Username = "jane.doe@gmail.com";
+        public const string Password = "informant-stand-in";
+
+        static GoogleServer _google;
+
+        /// <summary>
+        /// Starts the Google stand-in afresh, with the account of its data file, at the address
+        /// that the GoogleAddress setting gives the engines.
+        /// </summary>
+        public static void StartGoogle()
+        {
+            if (_google != null)
+            {
+                _google.Dispose();
+            }
+            _google = new GoogleServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GoogleData.xml"));
+            _google.Start(ConfigurationManager.AppSettings["GoogleAddress"]);
+        }
+
         /// <summary>
         /// Drops the process-wide Controller so that the next Controller.Instance starts empty.
         /// </summary>

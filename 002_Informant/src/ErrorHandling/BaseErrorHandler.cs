@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using Informant.Authentication;
+using System.Security.Authentication;
 
 namespace Informant.ErrorHandling
 {

@@ -46,7 +46,7 @@ namespace Informant.Engines.Google.SmsMessaging.Parsing
 
         IPhone CreatePhone(string phoneNumber)
         {
-            IPhone phone = new Informant.Services.Models.Contacts.Phone
+            var phone = new Informant.Services.Models.Contacts.Phone
             {
                 Kind = InformationKind.Mobile
             };
