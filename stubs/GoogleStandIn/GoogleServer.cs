@@ -81,6 +81,8 @@ namespace GoogleStandIn
         void Answer(HttpListenerContext context)
         {
             var request = context.Request;
+            // Each answer closes its connection, so no client holds one to a stopped server.
+            context.Response.KeepAlive = false;
             string path = request.Url.AbsolutePath.TrimEnd('/');
             NameValueCollection form = new NameValueCollection();
             if (request.HttpMethod == "POST")

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Informant.Clients.DataProviders;
 using Informant.Contacts;
 using Informant.SmsMessaging;
@@ -14,6 +15,7 @@ namespace Informant.Tests
     {
         public IEnumerable<IContact> Contacts = new IContact[0];
         public IEnumerable<IGroup> Groups = new IGroup[0];
+        public IEnumerable<IPhone> Rejected;
 
 #pragma warning disable 67
         public event EventHandler<LogOnCompletedEventArgs> LogOnAsyncCompleted;
@@ -43,6 +45,15 @@ namespace Informant.Tests
         public void DeleteSmsAsync(string smsId) { }
         public void MarkReadSmsAsync(string smsId, bool isRead) { }
         public void RetrieveAllSmsAsync() { }
-        public void SendSmsAsync(ISms sms) { }
+
+        /// <summary>
+        /// Reports one progress step and the result, failed when Rejected lists phones.
+        /// </summary>
+        public void SendSmsAsync(ISms sms)
+        {
+            int total = sms.Recipients.Count(), failed = Rejected == null ? 0 : Rejected.Count();
+            SendSmsAsyncProgressReported(this, new SendSmsProgressReportedEventArgs(total - failed, failed, total));
+            SendSmsAsyncCompleted(this, new SendSmsCompletedEventArgs(Rejected == null, Rejected));
+        }
     }
 }

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Informant.Clients.DataProviders;
 using Informant.Clients.DataProviders.Wpf4.InformantService;
 using Informant.Contacts;
-using Informant.Services;
 using Xunit;
 using AuthorizationFault = Informant.Services.Faults.AuthorizationFault;
 using SendSmsFault = Informant.Services.Faults.SendSmsFault;
@@ -18,23 +17,20 @@ namespace Informant.Tests
     /// Each service job through the client's InformantServiceDataProvider, against InformantService
     /// in a ServiceHost with the hosts' endpoints, and the Google stand-in.
     /// </summary>
-    public class ServiceTests : IDisposable
+    public class ServiceTests : RunningService
     {
-        readonly ServiceHost _host;
-        readonly FaultRecorder _faults = new FaultRecorder();
+        readonly FaultRecorder _faults;
         readonly InformantServiceDataProvider _provider = new InformantServiceDataProvider();
 
         public ServiceTests()
+            : this(new FaultRecorder())
         {
-            TestSupport.StartGoogle();
-            _host = new ServiceHost(typeof(InformantService));
-            _host.Description.Behaviors.Add(_faults);
-            _host.Open();
         }
 
-        public void Dispose()
+        ServiceTests(FaultRecorder faults)
+            : base(faults)
         {
-            _host.Abort();
+            _faults = faults;
         }
 
         static T Await<T>(Action<EventHandler<T>> subscribe, Action start) where T : EventArgs

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.IO;
 using System.Reflection;
 using GoogleStandIn;
+using Informant.Clients.DataProviders.Wpf4.InformantService;
 using Xunit;
 
 // Controller and the service context are process-wide, so the tests run one at a time.
@@ -29,6 +30,16 @@ namespace Informant.Tests
             }
             _google = new GoogleServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GoogleData.xml"));
             _google.Start(ConfigurationManager.AppSettings["GoogleAddress"]);
+        }
+
+        /// <summary>
+        /// Gives every InformantServiceDataProvider a new shared service context, so that no
+        /// handler or call of an earlier test answers in this one.
+        /// </summary>
+        public static void NewServiceContext()
+        {
+            var context = typeof(InformantServiceDataProvider).GetField("Context", BindingFlags.NonPublic | BindingFlags.Static);
+            context.SetValue(null, Activator.CreateInstance(context.FieldType, true));
         }
 
         /// <summary>

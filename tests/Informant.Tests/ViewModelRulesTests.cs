@@ -30,14 +30,15 @@ namespace Informant.Tests
             };
         }
 
-        static SmsMessagingViewModel LoadedMessagingViewModel()
+        readonly FakeInformantServiceDataProvider _provider = new FakeInformantServiceDataProvider
         {
-            var provider = new FakeInformantServiceDataProvider
-            {
-                Contacts = new[] { Person("Ann", "5550001", Family), Person("Bob", "5550002", Family, Work), Person("Cid", "5550003", Work) },
-                Groups = new[] { Work, Family }
-            };
-            TestSupport.NewController().Register<IInformantServiceDataProvider>(provider);
+            Contacts = new[] { Person("Ann", "5550001", Family), Person("Bob", "5550002", Family, Work), Person("Cid", "5550003", Work) },
+            Groups = new[] { Work, Family }
+        };
+
+        SmsMessagingViewModel LoadedMessagingViewModel()
+        {
+            TestSupport.NewController().Register<IInformantServiceDataProvider>(_provider);
             var viewModel = new SmsMessagingViewModel();
             viewModel.Initialize();
             return viewModel;
@@ -97,6 +98,28 @@ namespace Informant.Tests
             Assert.False(viewModel.SendSms.CanExecute(null));
             // MessageBody four times and Recipients once; TargetingContacts is not among the names.
             Assert.Equal(5, requeries);
+        }
+
+        [Fact]
+        public void RejectedRecipientsShowUntilASendSucceeds()
+        {
+            var viewModel = LoadedMessagingViewModel();
+            viewModel.TargetingContacts = true;
+            Select(viewModel, viewModel.Contacts.First());
+            Select(viewModel, viewModel.Contacts.Last());
+            _provider.Rejected = viewModel.Recipients.Take(1).ToList();
+            viewModel.MessageBody = "Hello";
+
+            viewModel.SendSms.Execute(null);
+
+            Assert.Same(_provider.Rejected, viewModel.FailedRecipients);
+            Assert.Equal(new[] { 1, 1, 2 }, new[] { viewModel.SentSms, viewModel.FailedSms, viewModel.TotalSms });
+            Assert.False(viewModel.IsSendingSms);
+
+            _provider.Rejected = null;
+            viewModel.MessageBody = "Hello again";
+            viewModel.SendSms.Execute(null);
+            Assert.Null(viewModel.FailedRecipients);
         }
 
         [Fact]
