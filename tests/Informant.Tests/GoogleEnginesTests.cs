@@ -74,6 +74,37 @@ namespace Informant.Tests
         }
 
         [Fact]
+        public void OddTitlesAndLabelledAddressesKeepTheirContacts()
+        {
+            TestSupport.StartGoogle("OddContacts.xml");
+            var engine = new GoogleContactsEngine();
+            engine.LogOn(TestSupport.Username, TestSupport.Password);
+
+            var contacts = engine.RetrieveAllContacts().ToList();
+
+            Assert.Equal(new[] { "Lee", "Lee," }, new[] { contacts[0].FirstName, contacts[0].LastName });
+            Assert.Equal("Unknown 1 Lake Road", contacts[0].Addresses.Select(a => a.Kind + " " + a.RawAddress).Single());
+            Assert.Equal(new string[] { null, null }, new[] { contacts[1].FirstName, contacts[1].LastName });
+        }
+
+        [Fact]
+        public void LogOffDropsTheCachedListsAndTheNextLogOnFetchesWithItsOwnToken()
+        {
+            var engine = new GoogleContactsEngine();
+            engine.LogOn(TestSupport.Username, TestSupport.Password);
+            engine.RetrieveAllContacts();
+
+            engine.LogOff();
+            Assert.Null(engine.RetrieveAllContacts());
+            Assert.Null(engine.RetrieveAllGroups());
+
+            // A new stand-in knows none of the earlier tokens.
+            TestSupport.StartGoogle();
+            engine.LogOn(TestSupport.Username, TestSupport.Password);
+            Assert.Equal(5, engine.RetrieveAllContacts().Count());
+        }
+
+        [Fact]
         public void GroupsLoseTheSystemGroupPrefix()
         {
             var engine = new GoogleContactsEngine();

@@ -19,16 +19,16 @@ namespace Informant.Tests
         static GoogleServer _google;
 
         /// <summary>
-        /// Starts the Google stand-in afresh, with the account of its data file, at the address
-        /// that the GoogleAddress setting gives the engines.
+        /// Starts the Google stand-in afresh, with the account of its data file (or of another
+        /// file beside the tests), at the address that the GoogleAddress setting gives the engines.
         /// </summary>
-        public static void StartGoogle()
+        public static void StartGoogle(string dataFile = "GoogleData.xml")
         {
             if (_google != null)
             {
                 _google.Dispose();
             }
-            _google = new GoogleServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GoogleData.xml"));
+            _google = new GoogleServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataFile));
             _google.Start(ConfigurationManager.AppSettings["GoogleAddress"]);
         }
 

@@ -38,8 +38,8 @@ namespace Informant.Engines.Google.Contacts
         private IEnumerable<IGroup> _groupsCache;
 
         /// <summary>
-        /// Built once on first use with whatever token exists then; a later LogOn does not refresh
-        /// it.
+        /// Built on first use with the token held then; LogOff drops it, so the next LogOn's token
+        /// builds a new one.
         /// </summary>
         private ContactsRequest ContactsRequest
         {
@@ -120,9 +120,12 @@ namespace Informant.Engines.Google.Contacts
 
         public bool LogOff()
         {
-            // Only the token is cleared; the cached lists and the built request stay and keep
-            // serving data.
+            // The token, the built request and the cached lists all go, so nothing of this
+            // account serves the next one.
             _authToken = null;
+            _contactsRequest = null;
+            _contactsCache = null;
+            _groupsCache = null;
             return (LoggedOn == false);
         }
 
@@ -132,8 +135,8 @@ namespace Informant.Engines.Google.Contacts
             
             try
             {
-                // The cache is filled once and never expires, so later server changes are not seen
-                // until a new instance. When logged off the result is null and is not cached.
+                // The cache is filled once and lasts until LogOff, so later server changes are not
+                // seen until then. When logged off the result is null and is not cached.
                 if (_contactsCache == null)
                 {
                     contacts = RetrieveContactsFromServer();
@@ -279,16 +282,17 @@ namespace Informant.Engines.Google.Contacts
 
                 string[] nameParts = googleContactFormattedName.Split(separators, StringSplitOptions.RemoveEmptyEntries);
                 // Anything but exactly two parts keeps the first part as first name and the whole
-                // trimmed title as last name: "Mary Ann Smith" gives Mary and "Mary Ann Smith".
-                // Null or empty titles leave both entries null.
+                // trimmed title as last name: "Mary Ann Smith" gives Mary and "Mary Ann Smith",
+                // and "Smith," gives Smith and "Smith,". Null, empty or blank titles leave both
+                // entries null.
                 if (nameParts.Count() == 2)
                 {
                     firstAndLastName[0] = nameParts[firstNameIndex].Trim();
                     firstAndLastName[1] = nameParts[lastNameIndex].Trim();
                 }
-                else
+                else if (nameParts.Count() > 0)
                 {
-                    firstAndLastName[0] = nameParts[firstNameIndex].Trim();
+                    firstAndLastName[0] = nameParts[Math.Min(firstNameIndex, nameParts.Count() - 1)].Trim();
                     firstAndLastName[1] = googleContactFormattedName.Trim();
                 }
             }
@@ -315,8 +319,12 @@ namespace Informant.Engines.Google.Contacts
             CommonModels.Contacts.Address Address = new CommonModels.Contacts.Address();
 
             // The rel value is matched on its ending, so a rel URI ending in "#home" maps to Home;
-            // unmatched values fall back to Unknown.
-            if (googleAddress.Rel.ToLower().EndsWith(InformationKind.Home.ToString().ToLower()))
+            // unmatched values, and an address with a label instead of a rel, fall back to Unknown.
+            if (string.IsNullOrEmpty(googleAddress.Rel))
+            {
+                Address.Kind = InformationKind.Unknown;
+            }
+            else if (googleAddress.Rel.ToLower().EndsWith(InformationKind.Home.ToString().ToLower()))
             {
                 Address.Kind = InformationKind.Home;
             }
