@@ -20,8 +20,8 @@ namespace Informant.Google.Contacts
         {
             get
             {
-                // The request is built once and captures the token held at that moment. Later
-                // changes to the token do not reach an already-built request.
+                // The request captures the token held when it is built. LogOff drops it, so the
+                // token of the next LogOn builds a new one.
                 if (null == _contactsRequest)
                 {
                     _contactsRequest = new ContactsRequest(new RequestSettings(_applicationName));
@@ -117,9 +117,12 @@ namespace Informant.Google.Contacts
         /// <returns>The logged on state of the client.</returns>
         public bool LogOff()
         {
-            // Only the token is cleared. The cached request and the contact and group caches are
-            // kept.
+            // The token, the cached request and the contact and group caches are all cleared, so
+            // nothing of this account serves the next one.
             _authToken = null;
+            _contactsRequest = null;
+            _contactsCache = null;
+            _groupsCache = null;
             return !LoggedOn;
         }
         #endregion
@@ -303,15 +306,16 @@ namespace Informant.Google.Contacts
 
                 // With anything other than exactly two parts, the first part becomes the first
                 // name and the whole trimmed title becomes the last name. For example, "John Q
-                // Doe" gives first "John" and last "John Q Doe".
+                // Doe" gives first "John" and last "John Q Doe", and "Doe," gives first "Doe" and
+                // last "Doe,". A title of blanks leaves both null.
                 if (split.Count() == 2)
                 {
                     firstAndLastName[0] = split[firstNameIndex].Trim();
                     firstAndLastName[1] = split[lastNameIndex].Trim();
                 }
-                else 
+                else if (split.Count() > 0)
                 {
-                    firstAndLastName[0] = split[firstNameIndex].Trim();
+                    firstAndLastName[0] = split[Math.Min(firstNameIndex, split.Count() - 1)].Trim();
                     firstAndLastName[1] = googleContactFormattedName.Trim();
                 }
             }
@@ -343,8 +347,13 @@ namespace Informant.Google.Contacts
         {
             Address iAddress = new Address();
             // Relations are matched by their case-insensitive suffix, so any relation ending in
-            // "home" counts as Home. Checks run in the order Home, Custom, Work.
-            if (googleAddress.Rel.ToLower().EndsWith(InformationKind.Home.ToString().ToLower()))
+            // "home" counts as Home. Checks run in the order Home, Custom, Work; a null or empty
+            // relation, as on an address with a custom label, maps to Work.
+            if (String.IsNullOrEmpty(googleAddress.Rel))
+            {
+                iAddress.Kind = InformationKind.Work;
+            }
+            else if (googleAddress.Rel.ToLower().EndsWith(InformationKind.Home.ToString().ToLower()))
             {
                 iAddress.Kind = InformationKind.Home;
             }
@@ -359,7 +368,7 @@ namespace Informant.Google.Contacts
             else 
             {
                 // Any relation that does not match, including one ending in "none", is treated as
-                // Work. A null relation would fail at the ToLower call above.
+                // Work.
                 iAddress.Kind = InformationKind.Work;
             }
 
