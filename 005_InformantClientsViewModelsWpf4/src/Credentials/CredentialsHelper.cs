@@ -14,6 +14,7 @@ namespace Informant.Clients.Wpf4.Credentials
 	{
 		#region Private Members
 
+		static readonly Encoding KeyEncoding = Encoding.GetEncoding("iso-8859-1");
 		static IsolatedStorageFile _isolatedStore;
 		static string _credentialsFileDecryptionKey;
 
@@ -136,9 +137,9 @@ namespace Informant.Clients.Wpf4.Credentials
 			string result;
 			if (!ExistsInIsolatedStorage(Resources.FileEncryptionKeyFileName))
 			{
-				// DES.Create produces a random 8-byte key.
+				// DES.Create produces a random 8-byte key; Latin-1 keeps each byte as one character.
 				var encryptionKeyGenerator = DES.Create();
-				result = Encoding.ASCII.GetString(encryptionKeyGenerator.Key);
+				result = KeyEncoding.GetString(encryptionKeyGenerator.Key);
 
 				EncryptAndSaveStream(Resources.FileEncryptionKeyFileName,
 									 Resources.InitialEncryptionKeyForFileEncryptionKey,
@@ -179,7 +180,8 @@ namespace Informant.Clients.Wpf4.Credentials
 
 		static void EncryptAndSaveStream(string fileName, string encryptionKey, string dataToEncrypt)
 		{
-			var encrypted = Encoding.ASCII.GetBytes(dataToEncrypt);
+			// UTF-8, as the loading StreamReaders read it, so no character is lost.
+			var encrypted = Encoding.UTF8.GetBytes(dataToEncrypt);
 			var transform = GetDESCryptoProvider(encryptionKey).CreateEncryptor();
 
 			var keyOutputFileStream = new CryptoStream(
@@ -194,8 +196,8 @@ namespace Informant.Clients.Wpf4.Credentials
 		static DESCryptoServiceProvider GetDESCryptoProvider(string decryptionKey)
 		{
 			var decryptionProvider = new DESCryptoServiceProvider();
-			var credentialsFileDecryptionKeyAsBytes = Encoding.ASCII.GetBytes(decryptionKey);
-			// The ASCII bytes must come to 8, the DES key and block size. The same bytes serve as
+			var credentialsFileDecryptionKeyAsBytes = KeyEncoding.GetBytes(decryptionKey);
+			// The Latin-1 bytes must come to 8, the DES key and block size. The same bytes serve as
 			// both key and IV.
 			decryptionProvider.Key = credentialsFileDecryptionKeyAsBytes;
 			decryptionProvider.IV = credentialsFileDecryptionKeyAsBytes;
