@@ -2,6 +2,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Runtime.CompilerServices;
     using System.ServiceModel;
     using Informant.Contacts;
 
@@ -104,14 +105,15 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
             // starts, so an answer from either service counts toward this round only.
             this._contactServiceResponded = false;
             this._smsServiceResponded = false;
+            this._contactServiceFailureMessage = null;
+            this._smsServiceFailureMessage = null;
             this._contactServiceClient.BeginLogOn(username, password, new AsyncCallback(this.EndLogOnContactServiceCallback), null);
             this._smsServiceClient.BeginLogOn(username, password, new AsyncCallback(this.EndLogOnSmsServiceCallback), null);
         }
 
         /// <summary>
-        /// A client that is missing or not Opened is dropped at once without a log off call. Its
-        /// responded flag then stays false, so SyncronizeLogOff cannot raise the event from that
-        /// side.
+        /// A client that is missing or not Opened is dropped at once without a log off call, and
+        /// its side counts as logged off.
         /// </summary>
         public void LogOffAsync() {
             this._contactServiceResponded = false;
@@ -121,12 +123,14 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
                 this._contactServiceClient.BeginLogOff(new AsyncCallback(this.EndLogOffContactServiceCallback), null);
             } else {
                 ClearContactService();
+                LogOffContactServiceCallback(true);
             }
             if (this._smsServiceClient != null
                 && this._smsServiceClient.State == CommunicationState.Opened) {
                 this._smsServiceClient.BeginLogOff(new AsyncCallback(this.EndLogOffSmsServiceCallback), null);
             } else {
                 ClearSmsService();
+                LogOffSmsServiceCallback(true);
             }
         }
 
@@ -170,9 +174,11 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
 
         /// <summary>
         /// Raises LogOnAsyncCompleted once per round, only after both services have answered,
-        /// whichever answers first. The two flags are then reset so a late or repeated answer
-        /// cannot raise the event a second time for the same round.
+        /// whichever answers first. The two answers come on their own threads, so one at a time
+        /// runs this; the two flags are then reset so a late or repeated answer cannot raise the
+        /// event a second time for the same round.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void SyncronizeLogOn() {
             if (this._contactServiceResponded && this._smsServiceResponded) {
                 OnLogOnAsyncCompleted(new LogOnCompletedEventArgs(this.LoggedOn, CreateFailureMessage()));
@@ -182,12 +188,12 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         }
 
         /// <summary>
-        /// LogOffAsyncCompleted carries LoggedOn, which reads false once either client has been
-        /// dropped.
+        /// LogOffAsyncCompleted succeeds when both services reported that they logged off.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void SyncronizeLogOff() {
             if (this._contactServiceResponded && this._smsServiceResponded) {
-                OnLogOffAsyncCompleted(new LogOffCompletedEventArgs(this.LoggedOn));
+                OnLogOffAsyncCompleted(new LogOffCompletedEventArgs(!this._isContactServiceLoggedOn && !this._isSmsServiceLoggedOn));
                 this._contactServiceResponded = false;
                 this._smsServiceResponded = false;
             }
@@ -222,8 +228,9 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         }
 
         /// <summary>
-        /// A fault from EndLogOn counts as the contact service's answer with a failed log on. An
-        /// AuthorizationFault also supplies the text used in the combined failure message.
+        /// A fault, a broken connection or a timeout from EndLogOn counts as the contact service's
+        /// answer with a failed log on. An AuthorizationFault also supplies the text used in the
+        /// combined failure message.
         /// </summary>
         public void EndLogOnContactServiceCallback(IAsyncResult result) {
             try {
@@ -231,13 +238,16 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
             } catch (FaultException<AuthorizationFault> ex) {
                 this._contactServiceFailureMessage = ex.Detail.Message;
                 LogOnContactServiceCallback(false);
-            } catch (FaultException) {
+            } catch (CommunicationException) {
+                LogOnContactServiceCallback(false);
+            } catch (TimeoutException) {
                 LogOnContactServiceCallback(false);
             }
         }
 
         public void LogOffContactServiceCallback(bool loggedOff) {
             this._contactServiceResponded = true;
+            this._isContactServiceLoggedOn = !loggedOff;
             SyncronizeLogOff();
         }
 
@@ -250,7 +260,9 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
                 _contactServiceClient.EndLogOff(result);
             } catch (FaultException<AuthorizationFault>) {
                 LogOffContactServiceCallback(false);
-            } catch (FaultException) {
+            } catch (CommunicationException) {
+                LogOffContactServiceCallback(false);
+            } catch (TimeoutException) {
                 LogOffContactServiceCallback(false);
             }
             ClearContactService();
@@ -279,13 +291,16 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
             } catch (FaultException<AuthorizationFault> ex) {
                 this._smsServiceFailureMessage = ex.Detail.Message;
                 LogOnSmsServiceCallback(false);
-            } catch (FaultException) {
+            } catch (CommunicationException) {
+                LogOnSmsServiceCallback(false);
+            } catch (TimeoutException) {
                 LogOnSmsServiceCallback(false);
             }
         }
 
         public void LogOffSmsServiceCallback(bool loggedOff) {
             this._smsServiceResponded = true;
+            this._isSmsServiceLoggedOn = !loggedOff;
             SyncronizeLogOff();
         }
 
@@ -294,7 +309,9 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
                 _smsServiceClient.EndLogOff(result);
             } catch (FaultException<AuthorizationFault>) {
                 LogOffSmsServiceCallback(false);
-            } catch (FaultException) {
+            } catch (CommunicationException) {
+                LogOffSmsServiceCallback(false);
+            } catch (TimeoutException) {
                 LogOffSmsServiceCallback(false);
             }
             ClearSmsService();
@@ -310,6 +327,10 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
             } catch (FaultException<SendSmsFault> ex) {
                 // The rejected recipients from the fault are passed on with a failed result.
                 OnSendSmsAsyncCompleted(new SendSmsCompletedEventArgs(false, ex.Detail.RejectedRecipients.OfType<IPhone>()));
+            } catch (CommunicationException) {
+                OnSendSmsAsyncCompleted(new SendSmsCompletedEventArgs(false));
+            } catch (TimeoutException) {
+                OnSendSmsAsyncCompleted(new SendSmsCompletedEventArgs(false));
             }
         }
 

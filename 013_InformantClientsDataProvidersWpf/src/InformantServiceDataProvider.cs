@@ -140,6 +140,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         {
             // The handler is attached before the call starts, so a completion raised during or
             // right after LogOnAsync still reaches this provider.
+            Context.LogOnAsyncCompleted -= this.ContextLogOnAsyncCompletedHandler;
             Context.LogOnAsyncCompleted += this.ContextLogOnAsyncCompletedHandler;
             Context.LogOnAsync(username, password);
         }
@@ -151,6 +152,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         {
             // The handler is attached before the call starts, so the log-off completion is not
             // missed.
+            Context.LogOffAsyncCompleted -= this.ContextLogOffAsyncCompletedHandler;
             Context.LogOffAsyncCompleted += this.ContextLogOffAsyncCompletedHandler;
             Context.LogOffAsync();
         }
@@ -168,7 +170,9 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
             {
                 // Both handlers are attached before sending, so the first progress report and the
                 // completion both reach this provider.
+                Context.SendSmsAsyncCompleted -= this.ContextSendSmsAsyncCompletedHandler;
                 Context.SendSmsAsyncCompleted += this.ContextSendSmsAsyncCompletedHandler;
+                Context.SendSmsAsyncProgressReported -= this.ContextSendSmsAsyncProgressReportedHandler;
                 Context.SendSmsAsyncProgressReported += this.ContextSendSmsAsyncProgressReportedHandler;
                 Context.SendSmsAsync(smsImplemetation);
             }
@@ -187,6 +191,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         public void RetrieveContactsAsync()
         {
             // The handler is attached before the request starts, so the completion is not missed.
+            Context.RetrieveContactsAsyncCompleted -= this.ContextRetrieveContactsAsyncCompletedHandler;
             Context.RetrieveContactsAsyncCompleted += this.ContextRetrieveContactsAsyncCompletedHandler;
             Context.RetrieveContactsAsync();
         }
@@ -197,6 +202,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         public void RetrieveGroupsAsync()
         {
             // The handler is attached before the request starts, so the completion is not missed.
+            Context.RetrieveGroupsAsyncCompleted -= this.ContextRetrieveGroupsAsyncCompletedHandler;
             Context.RetrieveGroupsAsyncCompleted += this.ContextRetrieveGroupsAsyncCompletedHandler;
             Context.RetrieveGroupsAsync();
         }
@@ -249,6 +255,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         /// <param name="smsId">The SMS id.</param>
         public void DeleteSmsAsync(string smsId)
         {
+            Context.DeleteSmsAsyncCompleted -= this.ContextDeleteSmsAsyncCompletedHandler;
             Context.DeleteSmsAsyncCompleted += this.ContextDeleteSmsAsyncCompletedHandler;
             Context.DeleteSmsAsync(smsId);
         }
@@ -260,6 +267,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         /// <param name="isRead">The read state to set.</param>
         public void MarkReadSmsAsync(string smsId, bool isRead)
         {
+            Context.MarkReadSmsAsyncCompleted -= this.ContextMarkReadSmsAsyncCompletedHandler;
             Context.MarkReadSmsAsyncCompleted += this.ContextMarkReadSmsAsyncCompletedHandler;
             Context.MarkReadSmsAsync(smsId, isRead);
         }
@@ -269,6 +277,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         /// </summary>
         public void RetrieveAllSmsAsync()
         {
+            Context.RetrieveAllSmsAsyncCompleted -= this.ContextRetrieveAllSmsAsyncCompletedHandler;
             Context.RetrieveAllSmsAsyncCompleted += this.ContextRetrieveAllSmsAsyncCompletedHandler;
             Context.RetrieveAllSmsAsync();
         }

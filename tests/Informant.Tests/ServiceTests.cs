@@ -110,6 +110,11 @@ namespace Informant.Tests
             Assert.Null(sent.FailedRecipients);
             Assert.Equal(new[] { "1/0/2", "2/0/2" }, progress);
             Assert.Equal("On my way", Inbox()[1].Messages.Last().Text);
+
+            // The next send through the same provider reports each step once.
+            progress.Clear();
+            Await<SendSmsCompletedEventArgs>(h => _provider.SendSmsAsyncCompleted += h, () => _provider.SendSmsAsync(Message("Here", "5553017788", "5559990000")));
+            Assert.Equal(new[] { "1/0/2", "2/0/2" }, progress);
         }
 
         [Fact]
@@ -152,19 +157,22 @@ namespace Informant.Tests
         [Fact]
         public void LogOffIsAnsweredByBothServices()
         {
+            // With no channel open, both sides count as logged off at once.
+            Assert.True(Await<LogOffCompletedEventArgs>(h => _provider.LogOffAsyncCompleted += h, _provider.LogUserOffAsync).Succeeded);
             LogOn();
 
-            Await<LogOffCompletedEventArgs>(h => _provider.LogOffAsyncCompleted += h, _provider.LogUserOffAsync);
+            Assert.True(Await<LogOffCompletedEventArgs>(h => _provider.LogOffAsyncCompleted += h, _provider.LogUserOffAsync).Succeeded);
         }
 
         // Mono does not deliver a fault reply on a duplex channel (the caller times out), so the
-        // faults are checked where the service throws them.
+        // faults are checked where the service throws them; the client still hears of the failure.
 
         [Fact]
         public void WrongPasswordFaultsBothLogOnsWithTheAuthorizationMessage()
         {
-            _provider.LogUserOnAsync(TestSupport.Username, "wrong");
+            var logOn = Await<LogOnCompletedEventArgs>(h => _provider.LogOnAsyncCompleted += h, () => _provider.LogUserOnAsync(TestSupport.Username, "wrong"));
 
+            Assert.False(logOn.Succeeded);
             var faults = _faults.Await(2);
             Assert.All(faults, fault => Assert.Equal(ErrorResources.AuthenticationExceptionInvalidCredentialsOrTargetServerAddress,
                 Assert.IsType<FaultException<AuthorizationFault>>(fault).Detail.Message));
