@@ -120,8 +120,8 @@ namespace Informant.Clients.ViewModels {
 
 		protected virtual void LogOnExecutedHandler(object obj) {
 			IsLogOnInProgress = true;
-            // A handler is attached on each attempt and never detached, so after a failure and
-            // retry the callback runs once per earlier attempt.
+            // Detached first, so after a failure and retry the callback still runs once.
+            InformantServiceDataProvider.LogOnAsyncCompleted -= LogOnAsyncCompletedHandler;
             InformantServiceDataProvider.LogOnAsyncCompleted += LogOnAsyncCompletedHandler;
             InformantServiceDataProvider.LogUserOnAsync(Username, Password);
         }

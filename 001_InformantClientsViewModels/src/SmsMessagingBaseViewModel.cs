@@ -188,11 +188,12 @@ namespace Informant.Clients.ViewModels {
 
 			//Contacts are targeted ignore any logic
 			if (TargetingContacts) {
-				// In contact mode each selected contact contributes only its first phone, which
-				// may be null or not a mobile number.
-				Recipients = _selectedContacts.Select(contact => contact.Phones.FirstOrDefault()).ToList();
+				// In contact mode each selected contact contributes its first mobile phone; only
+				// contacts with one are offered.
+				Recipients = _selectedContacts.Select(contact => contact.Phones.FirstOrDefault(phone => phone.Kind == InformationKind.Mobile)).ToList();
 			}
-			else {
+			// Until the contacts have loaded there is no one to pick from the groups.
+			else if (Contacts != null) {
 				switch (GroupingMethod) {
 					case GroupingMethod.Disjunctive:
 						// Union: a contact qualifies if any of its groups matches any selected
@@ -232,7 +233,7 @@ namespace Informant.Clients.ViewModels {
 				// handed to the view.
 				Recipients = filteredRecipients != null
 					? filteredRecipients
-					.Select(contact => contact.Target.Phones.FirstOrDefault())
+					.Select(contact => contact.Target.Phones.FirstOrDefault(phone => phone.Kind == InformationKind.Mobile))
 					.ToList()
 					: null;
 			}
@@ -253,8 +254,8 @@ namespace Informant.Clients.ViewModels {
 		}
 		private void RetrieveContactsCallback(IEnumerable<IContact> contacts) {
             // Only contacts with at least one mobile phone are offered, sorted by first then last
-            // name; a null contacts sequence would throw here.
-            Contacts = contacts
+            // name; a null contacts sequence gives an empty list.
+            Contacts = (contacts ?? Enumerable.Empty<IContact>())
                 .Where(contact => contact.Phones != null)
                 .Where(contact => contact.Phones.Any(phone => phone.Kind == InformationKind.Mobile))
                 .OrderBy(contact => contact.FirstName).ThenBy(contact => contact.LastName)
@@ -305,7 +306,9 @@ namespace Informant.Clients.ViewModels {
             // new send.
             FailedRecipients = null;
 			//Create the time consuming operation and start it
+		    InformantServiceDataProvider.SendSmsAsyncCompleted -= SendSmsAsyncCompletedHandler;
 		    InformantServiceDataProvider.SendSmsAsyncCompleted += SendSmsAsyncCompletedHandler;
+            InformantServiceDataProvider.SendSmsAsyncProgressReported -= SendSmsAsyncProgressReportedHandler;
             InformantServiceDataProvider.SendSmsAsyncProgressReported += SendSmsAsyncProgressReportedHandler;
 		    // The message is generated before the body is cleared below, since GenerateSms
 		    // presumably reads MessageBody.

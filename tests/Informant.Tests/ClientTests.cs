@@ -72,6 +72,20 @@ namespace Informant.Tests
         }
 
         [Fact]
+        public void ARetryAfterAWrongPasswordNavigatesOnce()
+        {
+            var logOn = new LogOnViewModel { Username = TestSupport.Username, Password = "wrong" };
+            logOn.LogOn.Execute(null);
+            WaitFor(() => !logOn.IsLogOnInProgress);
+            Assert.True(logOn.LogOnFailed);
+
+            LogOn(logOn);
+
+            SpinWait.SpinUntil(() => _container.Views.Count > 1, TimeSpan.FromSeconds(2));
+            Assert.Single(_container.Views);
+        }
+
+        [Fact]
         public void RememberMeStoresTheCredentialsThatTheNextLogOnViewStartsWith()
         {
             LogOn(new LogOnViewModel { RememberCredentials = true });

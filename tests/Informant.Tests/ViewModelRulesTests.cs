@@ -78,6 +78,34 @@ namespace Informant.Tests
         }
 
         [Fact]
+        public void EachRecipientIsTheMobilePhoneOfItsContact()
+        {
+            var dee = Person("Dee", "5550004", Family);
+            dee.ServiceModelPhones.Insert(0, new Phone { Kind = InformationKind.Home, Number = "5550009" });
+            _provider.Contacts = new[] { dee };
+            var viewModel = LoadedMessagingViewModel();
+
+            Select(viewModel, viewModel.Groups.Single(g => g.Target == Family));
+            Assert.Equal("5550004", viewModel.Recipients.Single().Number);
+            viewModel.TargetingContacts = true;
+            Select(viewModel, viewModel.Contacts.Single());
+            Assert.Equal("5550004", viewModel.Recipients.Single().Number);
+        }
+
+        [Fact]
+        public void NoContactsFromTheServiceGiveNoRecipientsInsteadOfAnError()
+        {
+            _provider.Contacts = null;
+            var viewModel = LoadedMessagingViewModel();
+            Assert.False(viewModel.IsLoadingContacts);
+
+            // Before any contacts have loaded, too.
+            viewModel = new SmsMessagingViewModel();
+            viewModel.GroupingMethod = GroupingMethod.Disjunctive;
+            Assert.Null(viewModel.Recipients);
+        }
+
+        [Fact]
         public void SendNeedsRecipientsAndABodyWithinTheMaximumLength()
         {
             var viewModel = LoadedMessagingViewModel();
