@@ -1,6 +1,7 @@
 using Informant.UI.SmsService;
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.ServiceModel;
 
 namespace Informant.UI
@@ -82,6 +83,8 @@ namespace Informant.UI
             // only.
             _contactServiceResponded = false;
             _smsServiceResponded = false;
+            _contactServiceFailureMessage = null;
+            _smsServiceFailureMessage = null;
             _logOnCallback = callback;
             // The outcome arrives through LogOnContactServiceCallback and LogOnSmsServiceCallback,
             // or through the fault branches of the End methods passed here.
@@ -91,7 +94,7 @@ namespace Informant.UI
 
         /// <summary>
         /// Each service is logged off on its own. A channel that is not Opened is dropped locally
-        /// without calling the service.
+        /// without calling the service, and its side counts as logged off.
         /// </summary>
         public void LogOff(Action<bool> callback)
         {
@@ -105,6 +108,7 @@ namespace Informant.UI
             else
             {
                 ClearContactService();
+                LogOffContactServiceCallback(true);
             }
             if (_smsServiceClient != null && _smsServiceClient.State == CommunicationState.Opened)
             {
@@ -113,6 +117,7 @@ namespace Informant.UI
             else
             {
                 ClearSmsService();
+                LogOffSmsServiceCallback(true);
             }
         }
 
@@ -168,9 +173,11 @@ namespace Informant.UI
         }
 
         /// <summary>
-        /// Runs after each service's answer and acts only once both have answered. The callback is
-        /// cleared and the flags reset so a later answer cannot report the same log-on twice.
+        /// Runs after each service's answer, one answer at a time, and acts only once both have
+        /// answered. The callback is cleared and the flags reset so a later answer cannot report
+        /// the same log-on twice.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void LogOnHandler()
         {
             if (_contactServiceResponded && _smsServiceResponded)
@@ -188,6 +195,7 @@ namespace Informant.UI
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void LogOffHandler()
         {
             if (_contactServiceResponded && _smsServiceResponded)
@@ -236,7 +244,7 @@ namespace Informant.UI
         /// <summary>
         /// Passed as the AsyncCallback to BeginLogOn, so it completes the outgoing call rather than
         /// an incoming callback. A normal completion reports nothing; success arrives through
-        /// LogOnContactServiceCallback.
+        /// LogOnContactServiceCallback. A fault, a broken connection or a timeout reports failure.
         /// </summary>
         public void EndLogOnContactServiceCallback(IAsyncResult result)
         {
@@ -251,7 +259,11 @@ namespace Informant.UI
                 _contactServiceFailureMessage = faultException.Detail.Message;
                 LogOnContactServiceCallback(false);
             }
-            catch (FaultException)
+            catch (CommunicationException)
+            {
+                LogOnContactServiceCallback(false);
+            }
+            catch (TimeoutException)
             {
                 LogOnContactServiceCallback(false);
             }
@@ -273,7 +285,11 @@ namespace Informant.UI
             {
                 LogOffContactServiceCallback(false);
             }
-            catch (FaultException)
+            catch (CommunicationException)
+            {
+                LogOffContactServiceCallback(false);
+            }
+            catch (TimeoutException)
             {
                 LogOffContactServiceCallback(false);
             }
@@ -342,7 +358,11 @@ namespace Informant.UI
                 _smsServiceFailureMessage = faultException.Detail.Message;
                 LogOnSmsServiceCallback(false);
             }
-            catch (FaultException)
+            catch (CommunicationException)
+            {
+                LogOnSmsServiceCallback(false);
+            }
+            catch (TimeoutException)
             {
                 LogOnSmsServiceCallback(false);
             }
@@ -364,7 +384,11 @@ namespace Informant.UI
             {
                 LogOffSmsServiceCallback(false);
             }
-            catch (FaultException)
+            catch (CommunicationException)
+            {
+                LogOffSmsServiceCallback(false);
+            }
+            catch (TimeoutException)
             {
                 LogOffSmsServiceCallback(false);
             }
