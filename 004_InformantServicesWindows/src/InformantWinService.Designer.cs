@@ -34,7 +34,7 @@ namespace Informant.Services.Windows
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.ServiceName = "Service1";
+            this.ServiceName = "InformantWinService";
         }
 
         #endregion

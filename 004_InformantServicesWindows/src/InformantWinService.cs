@@ -17,15 +17,18 @@ namespace Informant.Services.Windows
         }
 
         /// <summary>
-        /// Close the host first so it stops taking calls, then dispose the service object. Both
-        /// fields are nulled so a later start creates them again.
+        /// Close the host first so it stops taking calls (a faulted host can only be aborted), then
+        /// dispose the service object. Both fields are nulled so a later start creates them again.
         /// </summary>
         protected override void OnStop()
         {
             // Cleanup service stuff.
             if (_aggregateServiceHost != null)
             {
-                _aggregateServiceHost.Close();
+                if (_aggregateServiceHost.State == CommunicationState.Faulted)
+                    _aggregateServiceHost.Abort();
+                else
+                    _aggregateServiceHost.Close();
                 _aggregateServiceHost = null;
             }
 

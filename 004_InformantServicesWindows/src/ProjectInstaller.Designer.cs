@@ -23,6 +23,10 @@ namespace Informant.Services.Windows
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _informantWinServiceController.Dispose();
+            }
             base.Dispose(disposing);
         }
 

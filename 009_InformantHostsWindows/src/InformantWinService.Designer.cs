@@ -18,7 +18,7 @@ namespace Informant.Hosts.Windows {
 
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            this.ServiceName = "Service1";
+            this.ServiceName = "InformantWinService";
         }
 
         private System.ComponentModel.IContainer components = null;

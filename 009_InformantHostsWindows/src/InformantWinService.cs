@@ -20,9 +20,12 @@ namespace Informant.Hosts.Windows {
 
         protected override void OnStop() {
             if (_aggregateServiceHost != null) {
-                // Cleared after closing so that a later start builds a new host instead of reusing
-                // a closed one.
-                _aggregateServiceHost.Close();
+                // Cleared after closing (or aborting, once faulted) so that a later start builds a
+                // new host instead of reusing a closed one.
+                if (_aggregateServiceHost.State == CommunicationState.Faulted)
+                    _aggregateServiceHost.Abort();
+                else
+                    _aggregateServiceHost.Close();
                 _aggregateServiceHost = null;
             }
 

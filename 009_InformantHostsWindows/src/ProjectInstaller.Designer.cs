@@ -7,6 +7,9 @@ namespace Informant.Hosts.Windows {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                _informantWinServiceController.Dispose();
+            }
 
             base.Dispose(disposing);
         }
