@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using Informant.Clients.DataProviders.Wpf4.InformantService;
 using Informant.Clients.Wpf4;
 using Informant.Contacts;
@@ -35,7 +34,7 @@ namespace Informant.Clients.ViewModels.Wpf4
                     {
                         Text = MessageBody
                     }
-                }.ToList()
+                }
             };
 
             return sms;

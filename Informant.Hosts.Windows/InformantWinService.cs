@@ -30,7 +30,7 @@ namespace Informant.Hosts.Windows {
             }
 
             if (_aggregateService != null) {
-                (_aggregateService as IDisposable)?.Dispose();
+                _aggregateService.Dispose();
                 _aggregateService = null;
             }
         }
@@ -40,7 +40,7 @@ namespace Informant.Hosts.Windows {
             if (_aggregateServiceHost == null || _aggregateServiceHost.State != CommunicationState.Opened || _aggregateServiceHost.State != CommunicationState.Opening) {
                 // No base addresses are given here, so endpoints come from the application
                 // configuration.
-                _aggregateServiceHost = new ServiceHost(typeof(global::Informant.Services.InformantService));
+                _aggregateServiceHost = new ServiceHost(typeof(InformantService));
                 _aggregateServiceHost.Open();
             }
         }

@@ -498,9 +498,8 @@ namespace Informant.Services
             convertedSms.IsRead = sms.IsRead;
             convertedSms.ServiceModelMessages = ConvertToServiceObject(sms.Messages);
             convertedSms.ServiceModelRecipients = ConvertToServiceObject(sms.Recipients);
-            // The cast relies on Models.Contacts.Phone implementing IPhone; a null sender throws
-            // in the phone overload.
-            convertedSms.Sender = (IPhone)ConvertToServiceObject(sms.Sender);
+            // A null sender throws in the phone overload.
+            convertedSms.Sender = ConvertToServiceObject(sms.Sender);
 
             return convertedSms;
         }
@@ -545,7 +544,7 @@ namespace Informant.Services
 
             // A message may have no sender, so null is passed through, unlike the Sms sender
             // above.
-            convertedMessages.ServiceModelSender = message.Sender != null? ConvertToServiceObject((IPhone)message.Sender) : null;
+            convertedMessages.ServiceModelSender = message.Sender != null? ConvertToServiceObject(message.Sender) : null;
             convertedMessages.Text = message.Text;
 
             return convertedMessages;

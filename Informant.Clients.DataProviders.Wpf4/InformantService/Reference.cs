@@ -27,8 +27,6 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private Informant.Clients.DataProviders.Wpf4.InformantService.Phone ServiceModelSenderField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
-
         [System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -104,31 +102,10 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
             }
         }
 
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3 = this.PropertyChangedEvent;
-                do {
-                    PropertyChangedEvent2 = PropertyChangedEvent3;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChangedEvent2, value)));
-                    PropertyChangedEvent3 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent2);
-                }
-                    while ((PropertyChangedEvent3 != PropertyChangedEvent2));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3 = this.PropertyChangedEvent;
-                do {
-                    PropertyChangedEvent2 = PropertyChangedEvent3;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChangedEvent2, value)));
-                    PropertyChangedEvent3 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent2);
-                }
-                    while ((PropertyChangedEvent3 != PropertyChangedEvent2));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -190,8 +167,6 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Collections.Generic.List<Informant.Clients.DataProviders.Wpf4.InformantService.Phone> RejectedRecipientsField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
-        
         [System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -228,31 +203,10 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3 = this.PropertyChangedEvent;
-                do {
-                    PropertyChangedEvent2 = PropertyChangedEvent3;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChangedEvent2, value)));
-                    PropertyChangedEvent3 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent2);
-                }
-                    while ((PropertyChangedEvent3 != PropertyChangedEvent2));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3 = this.PropertyChangedEvent;
-                do {
-                    PropertyChangedEvent2 = PropertyChangedEvent3;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChangedEvent2, value)));
-                    PropertyChangedEvent3 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent2);
-                }
-                    while ((PropertyChangedEvent3 != PropertyChangedEvent2));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }

@@ -67,15 +67,13 @@ namespace Informant.Engines.Google.SmsMessaging.Parsing
         IEnumerable<ISms> CreateSmsEnumerable(XmlDocument document)
         {
             List<ISms> smsCollection = new List<ISms>();
-            XmlLinkedNode currentSmsNode;
             Sms sms;
             // Each child of the first JSON object is one conversation, and its element name is the
             // conversation id.
             var idNodes = document.FirstChild.ChildNodes[0].ChildNodes;
 
-            foreach (XmlLinkedNode node in idNodes)
+            foreach (XmlLinkedNode currentSmsNode in idNodes)
             {
-                currentSmsNode = node;
                 sms = new Sms
                 {
                     Id = currentSmsNode.Name
