@@ -64,9 +64,9 @@ namespace Informant.Engines.Google {
         /// <summary>
         ///   Looks up a localized string similar to https://www.google.com/voice/inbox/deleteMessages/.
         /// </summary>
-        internal static string DELETE_Sms_URL {
+        internal static string DELETE_SMS_URL {
             get {
-                return ResourceManager.GetString("DELETE_Sms_URL", resourceCulture);
+                return ResourceManager.GetString("DELETE_SMS_URL", resourceCulture);
             }
         }
         
@@ -100,29 +100,29 @@ namespace Informant.Engines.Google {
         /// <summary>
         ///   Looks up a localized string similar to https://www.google.com/voice/inbox/recent/&lt;foldertype&gt;.
         /// </summary>
-        internal static string RETRIEVE_ALL_Sms_URL {
+        internal static string RETRIEVE_ALL_SMS_URL {
             // The stored URL ends in a "<foldertype>" placeholder that callers must replace before
             // the request.
             get {
-                return ResourceManager.GetString("RETRIEVE_ALL_Sms_URL", resourceCulture);
+                return ResourceManager.GetString("RETRIEVE_ALL_SMS_URL", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to https://www.google.com/voice/sms/send/.
         /// </summary>
-        internal static string SEND_Sms_URL {
+        internal static string SEND_SMS_URL {
             get {
-                return ResourceManager.GetString("SEND_Sms_URL", resourceCulture);
+                return ResourceManager.GetString("SEND_SMS_URL", resourceCulture);
             }
         }
         
         /// <summary>
         ///   Looks up a localized string similar to https://www.google.com/voice/inbox/mark/.
         /// </summary>
-        internal static string TOGGLE_Sms_IS_READ_URL {
+        internal static string TOGGLE_SMS_IS_READ_URL {
             get {
-                return ResourceManager.GetString("TOGGLE_Sms_IS_READ_URL", resourceCulture);
+                return ResourceManager.GetString("TOGGLE_SMS_IS_READ_URL", resourceCulture);
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Informant.Hosts.Windows {
 
         protected override void OnStart(string[] args) {
             // An exception from opening the host makes the service start fail.
-            StartSmsService();
+            StartInformantService();
         }
 
         protected override void OnStop() {
@@ -35,7 +35,7 @@ namespace Informant.Hosts.Windows {
             }
         }
 
-        private void StartSmsService() {
+        private void StartInformantService() {
 
             if (_aggregateServiceHost == null || _aggregateServiceHost.State != CommunicationState.Opened || _aggregateServiceHost.State != CommunicationState.Opening) {
                 // No base addresses are given here, so endpoints come from the application

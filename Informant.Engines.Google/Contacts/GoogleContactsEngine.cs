@@ -238,20 +238,20 @@ namespace Informant.Engines.Google.Contacts
 
         private IContact CreateContact(Contact googleContact)
         {
-            CommonModels.Contacts.Contact m_MyContact = new CommonModels.Contacts.Contact();
-            m_MyContact.Id = googleContact.Id;
+            CommonModels.Contacts.Contact contact = new CommonModels.Contacts.Contact();
+            contact.Id = googleContact.Id;
             string[] firstAndLastName = GetFirstAndLastNameFromGoogleFormattedName(googleContact.Title);
-            m_MyContact.FirstName = firstAndLastName[0];
-            m_MyContact.LastName = firstAndLastName[1];
-            m_MyContact.Addresses = CreateAddresses(googleContact.PostalAddresses.ToList());
-            m_MyContact.Phones = CreatePhones(googleContact.Phonenumbers.ToList());
-            m_MyContact.Emails = CreateEmails(googleContact.Emails.ToList());
+            contact.FirstName = firstAndLastName[0];
+            contact.LastName = firstAndLastName[1];
+            contact.Addresses = CreateAddresses(googleContact.PostalAddresses.ToList());
+            contact.Phones = CreatePhones(googleContact.Phonenumbers.ToList());
+            contact.Emails = CreateEmails(googleContact.Emails.ToList());
             // Resolves memberships against the group list, which is fetched on first use if not
             // yet cached.
-            m_MyContact.Groups = CreateGroups(googleContact.GroupMembership.ToList());
-            m_MyContact.Organizations = CreateOrganizations(googleContact.Organizations.ToList());
+            contact.Groups = CreateGroups(googleContact.GroupMembership.ToList());
+            contact.Organizations = CreateOrganizations(googleContact.Organizations.ToList());
             
-            return m_MyContact;
+            return contact;
         }
 
         /// <summary>
@@ -301,48 +301,48 @@ namespace Informant.Engines.Google.Contacts
 
         private IEnumerable<IAddress> CreateAddresses(IEnumerable<PostalAddress> googleAddresses)
         {
-            List<IAddress> Addresses = new List<IAddress>();
+            List<IAddress> addresses = new List<IAddress>();
 
             if (googleAddresses != null)
             {
                 foreach (PostalAddress googleAddress in googleAddresses)
                 {
-                    Addresses.Add(CreateAddress(googleAddress));
+                    addresses.Add(CreateAddress(googleAddress));
                 }
             }
 
-            return Addresses;
+            return addresses;
         }
 
         private IAddress CreateAddress(PostalAddress googleAddress)
         {
-            CommonModels.Contacts.Address Address = new CommonModels.Contacts.Address();
+            CommonModels.Contacts.Address address = new CommonModels.Contacts.Address();
 
             // The rel value is matched on its ending, so a rel URI ending in "#home" maps to Home;
             // unmatched values, and an address with a label instead of a rel, fall back to Unknown.
             if (string.IsNullOrEmpty(googleAddress.Rel))
             {
-                Address.Kind = InformationKind.Unknown;
+                address.Kind = InformationKind.Unknown;
             }
             else if (googleAddress.Rel.ToLower().EndsWith(InformationKind.Home.ToString().ToLower()))
             {
-                Address.Kind = InformationKind.Home;
+                address.Kind = InformationKind.Home;
             }
             else if (googleAddress.Rel.ToLower().EndsWith(InformationKind.Work.ToString().ToLower()))
             {
-                Address.Kind = InformationKind.Work;
+                address.Kind = InformationKind.Work;
             }
             else if (googleAddress.Rel.ToLower().EndsWith(InformationKind.Unknown.ToString().ToLower()))
             {
-                Address.Kind = InformationKind.Unknown;
+                address.Kind = InformationKind.Unknown;
             }
             else
             {
-                Address.Kind = InformationKind.Unknown;
+                address.Kind = InformationKind.Unknown;
             }
-            Address.RawAddress = googleAddress.Value;
+            address.RawAddress = googleAddress.Value;
 
-            return Address;
+            return address;
         }
 
         private IEnumerable<IEmail> CreateEmails(IEnumerable<EMail> googleEmails)

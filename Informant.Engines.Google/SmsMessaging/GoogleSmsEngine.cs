@@ -111,7 +111,7 @@ namespace Informant.Engines.Google.SmsMessaging
 
             try
             {
-                string inbox = _webClient.SimpleGet(Address(URLResources.RETRIEVE_ALL_Sms_URL.Replace("<foldertype>", SmsFolderType)));
+                string inbox = _webClient.SimpleGet(Address(URLResources.RETRIEVE_ALL_SMS_URL.Replace("<foldertype>", SmsFolderType)));
                 allSms = new SmsXmlParser().ParseToSms(inbox);
             }
             catch (WebException ex)
@@ -137,7 +137,7 @@ namespace Informant.Engines.Google.SmsMessaging
             {
                 try
                 {
-                    if (Change(URLResources.SEND_Sms_URL, new NameValueCollection { { "id", String.Empty }, { "phoneNumber", recipient.Number }, { "text", text } }))
+                    if (Change(URLResources.SEND_SMS_URL, new NameValueCollection { { "id", String.Empty }, { "phoneNumber", recipient.Number }, { "text", text } }))
                     {
                         sent++;
                     }
@@ -168,7 +168,7 @@ namespace Informant.Engines.Google.SmsMessaging
 
             try
             {
-                deleted = Change(URLResources.DELETE_Sms_URL, new NameValueCollection { { "messages", smsId }, { "trash", "1" } });
+                deleted = Change(URLResources.DELETE_SMS_URL, new NameValueCollection { { "messages", smsId }, { "trash", "1" } });
             }
             catch (WebException ex)
             {
@@ -184,7 +184,7 @@ namespace Informant.Engines.Google.SmsMessaging
 
             try
             {
-                marked = Change(URLResources.TOGGLE_Sms_IS_READ_URL, new NameValueCollection { { "messages", smsId }, { "read", isRead ? "1" : "0" } });
+                marked = Change(URLResources.TOGGLE_SMS_IS_READ_URL, new NameValueCollection { { "messages", smsId }, { "read", isRead ? "1" : "0" } });
             }
             catch (WebException ex)
             {
