@@ -26,7 +26,7 @@ namespace Informant.Clients.ViewModels.Wpf4
         /// <summary>
         /// Clears every saved credential entry, not just the current user's.
         /// </summary>
-        protected override void RemoveCedentials()
+        protected override void RemoveCredentials()
         {
             CredentialsHelper.RemoveAnySavedCredsFromStorage();
         }

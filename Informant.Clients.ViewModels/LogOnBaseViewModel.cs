@@ -90,13 +90,13 @@ namespace Informant.Clients.ViewModels {
         /// Credentials are stored or removed only after a successful sign-in, so a failed attempt
         /// never changes what is remembered.
         /// </summary>
-        protected virtual void LogOnCallback(bool succeded, string failureMessage) {
-            if (succeded) {
+        protected virtual void LogOnCallback(bool succeeded, string failureMessage) {
+            if (succeeded) {
                 if(RememberCredentials) {
                     StoreCredentials();
                 }
                 else {
-                    RemoveCedentials();
+                    RemoveCredentials();
                 }
                 ChangeStateToLogOnSuccess();
             }
@@ -129,7 +129,7 @@ namespace Informant.Clients.ViewModels {
 
         #region UI states
 
-        protected abstract void RemoveCedentials();
+        protected abstract void RemoveCredentials();
         protected abstract void StoreCredentials();
 
         protected virtual void ChangeStateToLogOnFailure(string message) {

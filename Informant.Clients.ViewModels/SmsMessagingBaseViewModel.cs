@@ -323,8 +323,8 @@ namespace Informant.Clients.ViewModels {
 		private void SendSmsAsyncCompletedHandler(object sender, SendSmsCompletedEventArgs e) {
 			SendSmsCallback(e.Succeeded, e.FailedRecipients);
         }
-		protected void SendSmsCallback(bool succeded, IEnumerable<IPhone> failedRecipients) {
-            if(succeded) {
+		protected void SendSmsCallback(bool succeeded, IEnumerable<IPhone> failedRecipients) {
+            if(succeeded) {
                 FailedRecipients = null;
             }
             else {

@@ -355,14 +355,14 @@ namespace Informant.Services
         /// </summary>
         private IEnumerable<Contact> ConvertToServiceObject(IEnumerable<IContact> contacts)
         {
-            List<Contact> converedContacts = new List<Contact>();
+            List<Contact> convertedContacts = new List<Contact>();
 
             foreach (IContact contact in contacts)
             {
-                converedContacts.Add(ConvertToServiceObject(contact));
+                convertedContacts.Add(ConvertToServiceObject(contact));
             }
 
-            return converedContacts;
+            return convertedContacts;
         }
 
         /// <summary>
@@ -387,14 +387,14 @@ namespace Informant.Services
 
         private IEnumerable<Organization> ConvertToServiceObject(IEnumerable<IOrganization> organizations)
         {
-            List<Organization> converedOrganizations = new List<Organization>();
+            List<Organization> convertedOrganizations = new List<Organization>();
 
             foreach (IOrganization organization in organizations)
             {
-                converedOrganizations.Add(ConvertToServiceObject(organization));
+                convertedOrganizations.Add(ConvertToServiceObject(organization));
             }
 
-            return converedOrganizations;
+            return convertedOrganizations;
         }
 
         private Organization ConvertToServiceObject(IOrganization organization)
@@ -410,14 +410,14 @@ namespace Informant.Services
 
         private IEnumerable<Email> ConvertToServiceObject(IEnumerable<IEmail> emails)
         {
-            List<Email> converedEmails = new List<Email>();
+            List<Email> convertedEmails = new List<Email>();
 
             foreach (IEmail email in emails)
             {
-                converedEmails.Add(ConvertToServiceObject(email));
+                convertedEmails.Add(ConvertToServiceObject(email));
             }
 
-            return converedEmails;
+            return convertedEmails;
         }
 
         private Email ConvertToServiceObject(IEmail email)
@@ -432,14 +432,14 @@ namespace Informant.Services
 
         private IEnumerable<Address> ConvertToServiceObject(IEnumerable<IAddress> addresses)
         {
-            List<Address> converedAddresses = new List<Address>();
+            List<Address> convertedAddresses = new List<Address>();
 
             foreach (IAddress address in addresses)
             {
-                converedAddresses.Add(ConvertToServiceObject(address));
+                convertedAddresses.Add(ConvertToServiceObject(address));
             }
 
-            return converedAddresses;
+            return convertedAddresses;
         }
 
         private Address ConvertToServiceObject(IAddress address)
@@ -454,14 +454,14 @@ namespace Informant.Services
 
         private IEnumerable<Group> ConvertToServiceObject(IEnumerable<IGroup> groups)
         {
-            List<Group> converedGroups = new List<Group>();
+            List<Group> convertedGroups = new List<Group>();
 
             foreach (IGroup group in groups)
             {
-                converedGroups.Add(ConvertToServiceObject(group));
+                convertedGroups.Add(ConvertToServiceObject(group));
             }
 
-            return converedGroups;
+            return convertedGroups;
         }
 
         private Group ConvertToServiceObject(IGroup group)

@@ -111,9 +111,9 @@ namespace Informant.UI.ViewModels
             ApplicationContext.Instance.LogOn(Username, Password, LogOnHandlerCallback);
         }
 
-        private void LogOnHandlerCallback(bool succeded, string failureMessage)
+        private void LogOnHandlerCallback(bool succeeded, string failureMessage)
         {
-            if (succeded)
+            if (succeeded)
             {
                 if (RememberCredentials)
                 {

@@ -77,9 +77,9 @@ namespace Informant {
         /// <summary>
         ///   Looks up a localized string similar to The remote server returned an error: (403) Forbidden..
         /// </summary>
-        public static string WebExceptionForbbidenErrorMessage {
+        public static string WebExceptionForbiddenErrorMessage {
             get {
-                return ResourceManager.GetString("WebExceptionForbbidenErrorMessage", resourceCulture);
+                return ResourceManager.GetString("WebExceptionForbiddenErrorMessage", resourceCulture);
             }
         }
         

@@ -179,7 +179,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         /// event a second time for the same round.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        private void SyncronizeLogOn() {
+        private void SynchronizeLogOn() {
             if (this._contactServiceResponded && this._smsServiceResponded) {
                 OnLogOnAsyncCompleted(new LogOnCompletedEventArgs(this.LoggedOn, CreateFailureMessage()));
                 this._contactServiceResponded = false;
@@ -191,7 +191,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         /// LogOffAsyncCompleted succeeds when both services reported that they logged off.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        private void SyncronizeLogOff() {
+        private void SynchronizeLogOff() {
             if (this._contactServiceResponded && this._smsServiceResponded) {
                 OnLogOffAsyncCompleted(new LogOffCompletedEventArgs(!this._isContactServiceLoggedOn && !this._isSmsServiceLoggedOn));
                 this._contactServiceResponded = false;
@@ -224,7 +224,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         public void LogOnContactServiceCallback(bool loggedOn) {
             this._contactServiceResponded = true;
             this._isContactServiceLoggedOn = loggedOn;
-            SyncronizeLogOn();
+            SynchronizeLogOn();
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         public void LogOffContactServiceCallback(bool loggedOff) {
             this._contactServiceResponded = true;
             this._isContactServiceLoggedOn = !loggedOff;
-            SyncronizeLogOff();
+            SynchronizeLogOff();
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         public void LogOnSmsServiceCallback(bool loggedOn) {
             this._smsServiceResponded = true;
             this._isSmsServiceLoggedOn = loggedOn;
-            SyncronizeLogOn();
+            SynchronizeLogOn();
         }
 
         public void EndLogOnSmsServiceCallback(IAsyncResult result) {
@@ -301,7 +301,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService {
         public void LogOffSmsServiceCallback(bool loggedOff) {
             this._smsServiceResponded = true;
             this._isSmsServiceLoggedOn = !loggedOff;
-            SyncronizeLogOff();
+            SynchronizeLogOff();
         }
 
         public void EndLogOffSmsServiceCallback(IAsyncResult result) {

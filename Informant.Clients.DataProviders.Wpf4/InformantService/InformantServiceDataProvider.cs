@@ -165,8 +165,8 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
         {
             // Only the concrete Sms type can be passed to the service context, so other ISms
             // implementations are not sent.
-            var smsImplemetation = sms as Sms;
-            if (smsImplemetation != null)
+            var smsImplementation = sms as Sms;
+            if (smsImplementation != null)
             {
                 // Both handlers are attached before sending, so the first progress report and the
                 // completion both reach this provider.
@@ -174,7 +174,7 @@ namespace Informant.Clients.DataProviders.Wpf4.InformantService
                 Context.SendSmsAsyncCompleted += this.ContextSendSmsAsyncCompletedHandler;
                 Context.SendSmsAsyncProgressReported -= this.ContextSendSmsAsyncProgressReportedHandler;
                 Context.SendSmsAsyncProgressReported += this.ContextSendSmsAsyncProgressReportedHandler;
-                Context.SendSmsAsync(smsImplemetation);
+                Context.SendSmsAsync(smsImplementation);
             }
             else
             {

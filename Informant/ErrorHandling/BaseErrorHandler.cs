@@ -15,7 +15,7 @@ namespace Informant.ErrorHandling
             {
                 // A match is on exact message text, so the resource strings must equal the
                 // framework's forbidden and internal-server-error messages.
-                if (exception.Message == ErrorResources.WebExceptionForbbidenErrorMessage ||
+                if (exception.Message == ErrorResources.WebExceptionForbiddenErrorMessage ||
                     exception.Message == ErrorResources.WebExceptionInternalServerErrorMessage)
                 {
                     throw new AuthenticationException(ErrorResources.AuthenticationExceptionInvalidCredentialsOrTargetServerAddress, exception);
